@@ -1,7 +1,9 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
-// One class: the engine's state is static.
+// One class: the engine's state is static. A fresh press follows an empty frame.
 public class SceneTests
 {
     static Scene Play(params string[] lines)
@@ -15,10 +17,77 @@ public class SceneTests
     }
 
     [Fact]
-    public void WalkForwardMovesThePlayerAlongItsFacing()
+    public void WalkingMovesAlongTheCameraYaw()
     {
-        Scene scene = Play("WalkForwardW");
-        Assert.Equal("(0.00, 0.00, 0.50)", scene.player.transform.position.ToString());
+        Scene scene = Play("Mouse X=30", "WalkForwardW");
+        Assert.Equal("(0.50, 0.00, 0.00)", scene.player.transform.position.ToString());
+        Assert.Equal(90, scene.player.transform.rotation.eulerAngles.y);
         Assert.True(scene.player.GetComponent<Animator>().GetBool("IsWalkingForward"));
+
+        scene.Frame("WalkForwardW,WalkRightD");
+        scene.Frame("WalkForwardW,WalkBackwardS,WalkLeftA,WalkRightD");
+        Assert.Equal("(0.85, 0.00, -0.35)", scene.player.transform.position.ToString());
+        Assert.True(scene.player.GetComponent<Rigidbody>().IsSleeping());
+    }
+
+    [Fact]
+    public void EachWalkFlagFollowsItsButton()
+    {
+        Scene scene = new Scene();
+        foreach (string way in new[] { "ForwardW", "BackwardS", "LeftA", "RightD" })
+        {
+            scene.Frame("Walk" + way);
+            Assert.Contains($"walking [{way[..^1]}]", scene.ToString());
+            scene.Frame("");
+            Assert.Contains("walking []", scene.ToString());
+        }
+    }
+
+    [Fact]
+    public void OrbitCameraFollowsTheMouseWithinThePitchLimits()
+    {
+        Scene scene = Play("Mouse X=2,Mouse Y=-100", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
+        Assert.Equal(6, scene.camera.GetComponent<MoveAroundObject>().GetYaw());
+        Assert.Equal(110, scene.head.transform.localRotation.eulerAngles.x);
+        // Settled 3 units back from the player, at pitch 40 and yaw 6
+        Assert.Equal("(-0.24, 1.93, -2.29)", scene.camera.transform.position.ToString());
+        Assert.True(Cursor.lockState == CursorLockMode.Locked && !Cursor.visible);
+
+        scene.Frame("Mouse Y=100");
+        Assert.Equal(30, scene.head.transform.localRotation.eulerAngles.x);
+    }
+
+    [Fact]
+    public void EachPressOfRTogglesTheArmedLayer()
+    {
+        Scene scene = Play("", "R");
+        Animator animator = scene.player.GetComponent<Animator>();
+        Assert.Equal(1, animator.GetLayerWeight(1));
+        scene.Frame("R");
+        Assert.Equal(1, animator.GetLayerWeight(1));
+        scene.Frame("");
+        scene.Frame("R");
+        Assert.Equal(0, animator.GetLayerWeight(1));
+    }
+
+    [Fact]
+    public void ToggleInventoryClosesAndOpensThePanel()
+    {
+        Scene scene = Play("", "Toggle Inventory");
+        Assert.False(scene.inventoryPanel.activeSelf);
+        scene.Frame("");
+        scene.Frame("Toggle Inventory");
+        Assert.True(scene.inventoryPanel.activeSelf);
+
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        new GameObject("Canvas").AddComponent<InventoryUI>().ToggleInventory();
+        Assert.Equal("Inventory Panel is not assigned!", output.ToString().Trim());
+    }
+
+    [Fact]
+    public void IconPreviewAddsAnImageChildPerSprite()
+    {
+        Assert.EndsWith("icons icon0=sword icon1=shield", Play("").ToString());
     }
 }
