@@ -51,7 +51,7 @@ public class Scene
         string[] ways = { "Forward", "Backward", "Left", "Right" };
         return $"player {player.transform.position} turned {player.transform.rotation.eulerAngles}"
             + $" walking [{string.Join(" ", ways.Where(way => animator.GetBool("IsWalking" + way)))}] sleeping {player.GetComponent<Rigidbody>().IsSleeping()}"
-            + $" armed {animator.GetLayerWeight(1)} camera {camera.transform.rotation.eulerAngles} at {camera.transform.position}"
+            + $" armed {animator.GetLayerWeight(animator.GetLayerIndex("ARMED"))} camera {camera.transform.rotation.eulerAngles} at {camera.transform.position}"
             + $" head {head.transform.localRotation.eulerAngles} inventory open {inventoryPanel.activeSelf} icons"
             + string.Concat(Enumerable.Range(0, icons.childCount).Select(i => $" {icons.GetChild(i).gameObject.name}={icons.GetChild(i).GetComponent<Image>().sprite.name}"));
     }
