@@ -79,9 +79,11 @@ public class SceneTests
         scene.Frame("Toggle Inventory");
         Assert.True(scene.inventoryPanel.activeSelf);
 
+        TextWriter console = Console.Out;
         StringWriter output = new StringWriter();
         Console.SetOut(output);
         new GameObject("Canvas").AddComponent<InventoryUI>().ToggleInventory();
+        Console.SetOut(console);
         Assert.Equal("Inventory Panel is not assigned!", output.ToString().Trim());
     }
 
