@@ -1,4 +1,4 @@
-// The start: does the part of Unity and its scene, building the player rig from the scripts
+// The start: does the part of Unity and its scene
 using System;
 using System.Globalization;
 using System.Linq;
@@ -50,7 +50,7 @@ public class Scene
         Transform icons = canvas.transform;
         string[] ways = { "Forward", "Backward", "Left", "Right" };
         return $"player {player.transform.position} turned {player.transform.rotation.eulerAngles}"
-            + $" walking [{string.Join(" ", ways.Where(way => animator.GetBool("IsWalking" + way)))}] sleeping {player.GetComponent<Rigidbody>().IsSleeping()}"
+            + $" walking [{string.Join(" ", ways.Where(way => animator.GetBool("IsWalking" + way)))}]"
             + $" armed {animator.GetLayerWeight(animator.GetLayerIndex("ARMED"))} camera {camera.transform.rotation.eulerAngles} at {camera.transform.position}"
             + $" head {head.transform.localRotation.eulerAngles} inventory open {inventoryPanel.activeSelf} icons"
             + string.Concat(Enumerable.Range(0, icons.childCount).Select(i => $" {icons.GetChild(i).gameObject.name}={icons.GetChild(i).GetComponent<Image>().sprite.name}"));

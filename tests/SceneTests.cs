@@ -26,8 +26,10 @@ public class SceneTests
 
         scene.Frame("WalkForwardW,WalkRightD");
         scene.Frame("WalkForwardW,WalkBackwardS,WalkLeftA,WalkRightD");
+        // Let go in midair, the player falls
+        scene.player.transform.position.y = 1;
+        Array.ForEach(new[] { "", "", "", "", "" }, scene.Frame);
         Assert.Equal("(0.85, 0.00, -0.35)", scene.player.transform.position.ToString());
-        Assert.True(scene.player.GetComponent<Rigidbody>().IsSleeping());
     }
 
     [Fact]

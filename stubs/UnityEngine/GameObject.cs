@@ -55,11 +55,11 @@ namespace UnityEngine
 
         public MonoBehaviour() => behaviours.Add(this);
 
-        // Runs a frame: Awake, then Start, once per behaviour; then Update and LateUpdate
+        // Runs a frame: Awake, then Start, once per behaviour; then FixedUpdate, Update and LateUpdate
         public static void RunFrame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
-            foreach (string message in new[] { "Awake", "Start", "Update", "LateUpdate" })
+            foreach (string message in new[] { "Awake", "Start", "FixedUpdate", "Update", "LateUpdate" })
             {
                 foreach (MonoBehaviour behaviour in behaviours.ToArray())
                 {
@@ -95,15 +95,20 @@ namespace UnityEngine
 
     public class RectTransform : Transform { }
 
-    public class Rigidbody : Component
+    public class Rigidbody : MonoBehaviour
     {
-        private bool sleeping;
+        public Vector3 velocity;
 
         public Vector3 position => transform.position;
 
-        public void MovePosition(Vector3 value) => (transform.position, sleeping) = (value, false);
-        public void Sleep() => sleeping = true;
-        public bool IsSleeping() => sleeping;
+        public void MovePosition(Vector3 value) => transform.position = value;
+
+        // Gravity pulls the body down to the ground at y = 0
+        void FixedUpdate()
+        {
+            velocity.y = position.y > 0 ? velocity.y - 9.81f * Time.deltaTime : 0;
+            transform.position.y = Math.Max(0, position.y + velocity.y * Time.deltaTime);
+        }
     }
 
     public class Animator : Component

@@ -50,7 +50,7 @@ public class SimplePlayerMove : MonoBehaviour
         }
         else // Stop movement
         {
-            rb.Sleep();
+            rb.velocity = new Vector3(0f, rb.velocity.y, 0f);
         }
     }
 }
