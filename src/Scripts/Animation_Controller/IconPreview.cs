@@ -10,7 +10,7 @@ public class IconPreview : MonoBehaviour
     {
         for (int i = 0; i < icons.Length; i++)
         {
-            icon = new GameObject("icon" + (i).ToString());
+            icon = new GameObject("icon" + i.ToString());
             icon.transform.SetParent(gameObject.transform);
             icon.AddComponent<RectTransform>();
             icon.AddComponent<Image>();
