@@ -28,9 +28,9 @@ namespace UnityEngine
         public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
         {
             float omega = 2 / smoothTime, t = Time.deltaTime, decay = (float)Math.Exp(-omega * t);
-            Vector3 change = current - target, temp = currentVelocity + change * omega;
-            currentVelocity = (currentVelocity - temp * (omega * t)) * decay;
-            return target + (change + temp * t) * decay;
+            Vector3 change = current - target, slope = currentVelocity + change * omega;
+            currentVelocity = (currentVelocity - slope * (omega * t)) * decay;
+            return target + (change + slope * t) * decay;
         }
 
         public override string ToString() => FormattableString.Invariant($"({x:F2}, {y:F2}, {z:F2})");
