@@ -63,13 +63,12 @@ public class SceneTests
     public void EachPressOfRTogglesTheArmedLayer()
     {
         Scene scene = Play("", "R");
-        Animator animator = scene.player.GetComponent<Animator>();
-        Assert.Equal(1, animator.GetLayerWeight(1));
+        Assert.Contains("armed 1 ", scene.ToString());
         scene.Frame("R");
-        Assert.Equal(1, animator.GetLayerWeight(1));
+        Assert.Contains("armed 1 ", scene.ToString());
         scene.Frame("");
         scene.Frame("R");
-        Assert.Equal(0, animator.GetLayerWeight(1));
+        Assert.Contains("armed 0 ", scene.ToString());
     }
 
     [Fact]
